@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class WorldUnlock : MonoBehaviour {
+	
+	public GUITexture[] worldArray;
+	public Texture2D[] worldArray_tex;
+	public Texture2D[] locked;
+	public static int num =1;
+	
+	// Use this for initialization
+	void Start () {
+	for(int i1=0;i1<worldArray.Length;i1++)
+		{
+			if(i1<= PlayerPrefs.GetInt("world"))
+			{
+				print ("world="+i1);
+				worldArray[i1].texture = worldArray_tex[i1];
+			}
+			else
+				worldArray[i1].texture = locked[i1];
+		}
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		for(int i=0;i<worldArray.Length;i++)
+		{
+			if(Input.GetMouseButton(0)&&worldArray[i].HitTest(Input.mousePosition)&&i <=PlayerPrefs.GetInt("world") )
+			{
+				num =(i+1);
+				print ("aaaaaaaaaaaaaaaaaaa"+num);
+				Application.LoadLevel("LevelSelection");
+			}
+		}
+	}
+}
