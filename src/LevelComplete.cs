@@ -19,9 +19,9 @@ public class LevelComplete : MonoBehaviour {
 		else if(WorldUnlock.num==3)
 			str = "w3";
 		
-		PlayerPrefs.SetInt(str,lnum );
+		PlayerPrefs.SetInt(str,System.Math.Max(lnum,PlayerPrefs.GetInt(str)) );
 		if (lnum>=10&&str=="w1")
-			PlayerPrefs.SetInt("world",1);
+			PlayerPrefs.SetInt("world",System.Math.Max(1,PlayerPrefs.GetInt("world")));
 		else if(lnum>=10&&str=="w2")
 		{
 			print("levelnum" + levelnum.Substring(2));

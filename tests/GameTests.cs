@@ -84,9 +84,11 @@ public class GameTests {
 	[Fact]
 	public void WonLevelSavesProgressAndNextGoesOn ()
 	{
-		Assert.StartsWith ("[w12]", Run (w11 + "complete\npress next\nrelease\n")[^1]);
-		Assert.Equal (1, PlayerPrefs.GetInt ("w1"));
-		Assert.Contains (" level2=LEVEL2 level3=LOCKED ", Run (levels)[^1]);
+		Assert.StartsWith ("[w12]", Run (w11 + "complete\npress next\nrelease\ncomplete\n")[^1]);
+		Assert.Equal (2, PlayerPrefs.GetInt ("w1"));
+		// replayed, level 1 keeps level 3 open
+		Run (w11 + "complete\n");
+		Assert.Contains (" level3=LEVEL3 level4=LOCKED ", Run (levels)[^1]);
 	}
 
 	[Fact]
@@ -100,6 +102,11 @@ public class GameTests {
 		Run (worlds + "press world2\nrelease\npress level1\nrelease\ncomplete\n");
 		Assert.Equal (1, PlayerPrefs.GetInt ("w2"));
 		Assert.Equal (10, PlayerPrefs.GetInt ("w1"));
+
+		// and world 3 stays open
+		PlayerPrefs.SetInt ("world", 2);
+		Run (levels + "press level10\nrelease\ncomplete\n");
+		Assert.Equal (2, PlayerPrefs.GetInt ("world"));
 	}
 
 	[Fact]

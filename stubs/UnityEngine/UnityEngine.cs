@@ -93,7 +93,6 @@ namespace UnityEngine {
 			host (name);
 		}
 
-		// there is no browser here
 		public static void OpenURL (string url) { Console.WriteLine ("open " + url); }
 
 		// the host ends the run after the frame
