@@ -9,12 +9,12 @@ public class LevelUnlock1 : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
 	{
-		for(int i1=0;i1<levelArray.Length;i1++)
+		for(int i=0;i<levelArray.Length;i++)
 		{
-			if(i1<= PlayerPrefs.GetInt("w"+WorldUnlock.num))
-				levelArray[i1].texture = levelArray_tex[i1];
+			if(i<= PlayerPrefs.GetInt("w"+WorldUnlock.num))
+				levelArray[i].texture = levelArray_tex[i];
 			else
-				levelArray[i1].texture = locked;
+				levelArray[i].texture = locked;
 		}
 	}
 	

@@ -9,15 +9,15 @@ public class WorldUnlock : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-	for(int i1=0;i1<worldArray.Length;i1++)
+	for(int i=0;i<worldArray.Length;i++)
 		{
-			if(i1<= PlayerPrefs.GetInt("world"))
+			if(i<= PlayerPrefs.GetInt("world"))
 			{
-				print ("world="+i1);
-				worldArray[i1].texture = worldArray_tex[i1];
+				print ("world="+i);
+				worldArray[i].texture = worldArray_tex[i];
 			}
 			else
-				worldArray[i1].texture = locked[i1];
+				worldArray[i].texture = locked[i];
 		}
 	
 	}
